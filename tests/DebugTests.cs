@@ -17,21 +17,16 @@ public class DebugTests
     }
 
     [Fact]
-    public void WriteLineFormatsItsArgumentsIntoTheLogHandler()
+    public void WriteLineFormatsIntoTheVeryWriterGivenToSetOut()
     {
-        var lines = CaptureLog();
+        var lines = new List<string>();
+        var writer = new Debug.DummyWriter((Action<string>)lines.Add);
+        Debug.SetOut(writer);
 
         Debug.WriteLine("writer is {0}", Debug.writer);
 
-        Assert.Equal(["writer is NorlaRen.Client.Debug+DummyWriter"], lines);
-    }
-
-    [Fact]
-    public void SetOutKeepsTheVeryWriterItIsGiven()
-    {
-        var writer = new Debug.DummyWriter((Action<string>)(_ => { }));
-        Debug.SetOut(writer);
         Assert.Equal(writer.Pointer, Debug.writer.Pointer);
+        Assert.Equal(["writer is NorlaRen.Client.Debug+DummyWriter"], lines);
     }
 
     [Fact]

@@ -79,23 +79,12 @@ internal static unsafe class Host
     internal static IntPtr GetNestedType(IntPtr declaringType, string name) =>
         Classes.Find(k => k.DeclaringType == ClassAt(declaringType) && k.Name == name)?.Pointer ?? IntPtr.Zero;
 
-    internal static IntPtr GetField(IntPtr klass, string name)
-    {
-        for (var k = ClassAt(klass); k != null; k = k.Parent)
-            if (k.Fields.Find(f => f.Name == name) is { } field)
-                return field.Pointer;
-        return IntPtr.Zero;
-    }
+    internal static IntPtr GetField(IntPtr klass, string name) => ClassAt(klass).Fields.Find(f => f.Name == name)?.Pointer ?? IntPtr.Zero;
 
     internal static IntPtr GetMethodByToken(IntPtr klass, int token) => ClassAt(klass).Methods.Find(m => m.Token == token)?.Pointer ?? IntPtr.Zero;
 
-    internal static IntPtr GetMethod(IntPtr klass, string name, string returnType, string[] parameters)
-    {
-        for (var k = ClassAt(klass); k != null; k = k.Parent)
-            if (k.Methods.Find(m => m.Name == name && m.ReturnType == returnType && m.Parameters.SequenceEqual(parameters)) is { } method)
-                return method.Pointer;
-        return IntPtr.Zero;
-    }
+    internal static IntPtr GetMethod(IntPtr klass, string name, string returnType, string[] parameters) =>
+        ClassAt(klass).Methods.Find(m => m.Name == name && m.ReturnType == returnType && m.Parameters.SequenceEqual(parameters))?.Pointer ?? IntPtr.Zero;
 
     /// <summary>The override of the method that is nearest to the object's class.</summary>
     internal static IntPtr GetVirtualMethod(IntPtr obj, IntPtr method)
