@@ -21,17 +21,17 @@ namespace NorlaRen.Client
         {
             get
             {
-                IntPtr num;
-                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_writer, (void*) &num);
+                IntPtr pointer;
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr_writer, &pointer);
                 // A zero static value means the field holds null. A wrapper around a zero pointer
                 // is never created.
-                return num == IntPtr.Zero ? (Il2CppSystem.IO.TextWriter) null : new Il2CppSystem.IO.TextWriter(num);
+                return pointer == IntPtr.Zero ? null : new Il2CppSystem.IO.TextWriter(pointer);
             }
             set
             {
                 // Assigning null stores a zero pointer, which clears the native field.
                 IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr_writer,
-                    (void*) IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+                    (void*) IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
 
@@ -51,15 +51,15 @@ namespace NorlaRen.Client
         {
             // One slot for the single TextWriter argument. A null writer is passed as a zero
             // pointer.
-            IntPtr* intPtrPtr = stackalloc IntPtr[1];
-            intPtrPtr[0] = IL2CPP.Il2CppObjectBaseToPtr(writer);
-            IntPtr zero2;
+            IntPtr* args = stackalloc IntPtr[1];
+            args[0] = IL2CPP.Il2CppObjectBaseToPtr(writer);
+            IntPtr exception;
             // SetOut is static, so IntPtr.Zero is passed as the instance. A native exception comes
             // back through the out pointer instead of being thrown.
-            IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetOut_Public_Static_Void_TextWriter_0, IntPtr.Zero, (void**) intPtrPtr, out zero2);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetOut_Public_Static_Void_TextWriter_0, IntPtr.Zero, (void**) args, out exception);
             // Rethrows any native exception as a managed one. Without this line a failure inside
             // SetOut would pass silently.
-            Il2CppException.RaiseExceptionIfNecessary(zero2);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(3)]
@@ -76,15 +76,14 @@ namespace NorlaRen.Client
 
             // Two slots, one for each native parameter in declaration order: the format string,
             // then the argument array.
-            IntPtr* intPtrPtr = stackalloc IntPtr[2];
+            IntPtr* nativeArgs = stackalloc IntPtr[2];
             // The managed string is copied into a new IL2CPP string for the call.
-            intPtrPtr[0] = IL2CPP.ManagedStringToIl2Cpp(format);
-            intPtrPtr[1] = IL2CPP.Il2CppObjectBaseToPtr(args);
-            IntPtr zero2;
-            IntPtr num =
-                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_Il2CppReferenceArray_1_Object_0,
-                    IntPtr.Zero, (void**) intPtrPtr, out zero2);
-            Il2CppException.RaiseExceptionIfNecessary(zero2);
+            nativeArgs[0] = IL2CPP.ManagedStringToIl2Cpp(format);
+            nativeArgs[1] = IL2CPP.Il2CppObjectBaseToPtr(args);
+            IntPtr exception;
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_Il2CppReferenceArray_1_Object_0,
+                IntPtr.Zero, (void**) nativeArgs, out exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>
@@ -142,13 +141,13 @@ namespace NorlaRen.Client
             {
                 // This call only checks that the wrapper still has a native object, throwing if
                 // not. Its result is discarded, and the pointer is fetched again for the invoke.
-                IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
-                IntPtr* intPtrPtr = stackalloc IntPtr[1];
-                intPtrPtr[0] = IL2CPP.ManagedStringToIl2Cpp(message);
-                IntPtr zero;
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Invoke_Public_Virtual_New_Void_String_0,
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr* args = stackalloc IntPtr[1];
+                args[0] = IL2CPP.ManagedStringToIl2Cpp(message);
+                IntPtr exception;
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Invoke_Public_Virtual_New_Void_String_0,
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
             }
 
             [CallerCount(1)]
@@ -158,18 +157,18 @@ namespace NorlaRen.Client
             {
                 // Checks the native object exists before the arguments are marshalled. The result
                 // is not used.
-                IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Three slots, matching message, callback and state in that order.
-                IntPtr* intPtrPtr = stackalloc IntPtr[3];
-                intPtrPtr[0] = IL2CPP.ManagedStringToIl2Cpp(message);
-                intPtrPtr[1] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) callback);
-                intPtrPtr[2] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) @object);
-                IntPtr zero;
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_BeginInvoke_Public_Virtual_New_IAsyncResult_String_AsyncCallback_Object_0,
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IntPtr* args = stackalloc IntPtr[3];
+                args[0] = IL2CPP.ManagedStringToIl2Cpp(message);
+                args[1] = IL2CPP.Il2CppObjectBaseToPtr(callback);
+                args[2] = IL2CPP.Il2CppObjectBaseToPtr(@object);
+                IntPtr exception;
+                IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_BeginInvoke_Public_Virtual_New_IAsyncResult_String_AsyncCallback_Object_0,
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
                 // A zero return means the native method returned null, so no wrapper is created.
-                return num == IntPtr.Zero ? (Il2CppSystem.IAsyncResult) null : new Il2CppSystem.IAsyncResult(num);
+                return result == IntPtr.Zero ? null : new Il2CppSystem.IAsyncResult(result);
             }
 
             [CallerCount(5)]
@@ -178,13 +177,13 @@ namespace NorlaRen.Client
             public unsafe void EndInvoke(Il2CppSystem.IAsyncResult result)
             {
                 // Same non-null check as in Invoke, made before the argument is marshalled.
-                IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
-                IntPtr* intPtrPtr = stackalloc IntPtr[1];
-                intPtrPtr[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) result);
-                IntPtr zero;
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_EndInvoke_Public_Virtual_New_Void_IAsyncResult_0,
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr* args = stackalloc IntPtr[1];
+                args[0] = IL2CPP.Il2CppObjectBaseToPtr(result);
+                IntPtr exception;
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_EndInvoke_Public_Virtual_New_Void_IAsyncResult_0,
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
             }
 
             public static implicit operator WriterDelegate(Action<string> action)
@@ -250,13 +249,13 @@ namespace NorlaRen.Client
             public unsafe DummyWriter(WriterDelegate writer = null)
                 : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<Debug.DummyWriter>.NativeClassPtr))
             {
-                IntPtr* intPtrPtr = stackalloc IntPtr[1];
+                IntPtr* args = stackalloc IntPtr[1];
                 // A null writer is passed to the native constructor as a zero pointer.
-                intPtrPtr[0] = IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) writer);
-                IntPtr zero;
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_WriterDelegate_0,
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                args[0] = IL2CPP.Il2CppObjectBaseToPtr(writer);
+                IntPtr exception;
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_WriterDelegate_0,
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
             }
 
             public override unsafe Il2CppSystem.Text.Encoding Encoding
@@ -267,14 +266,14 @@ namespace NorlaRen.Client
                 get
                 {
                     // Checks the wrapper still has a native object before the getter is invoked.
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
-                    IntPtr zero;
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                    IntPtr exception;
                     // The getter takes no parameters, so a null argument array is passed.
-                    IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Encoding_Public_Virtual_Encoding_0,
-                        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) null, out zero);
-                    Il2CppException.RaiseExceptionIfNecessary(zero);
+                    IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Encoding_Public_Virtual_Encoding_0,
+                        IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exception);
+                    Il2CppException.RaiseExceptionIfNecessary(exception);
                     // A zero return means the native getter returned null.
-                    return num == IntPtr.Zero ? (Il2CppSystem.Text.Encoding) null : new Il2CppSystem.Text.Encoding(num);
+                    return result == IntPtr.Zero ? null : new Il2CppSystem.Text.Encoding(result);
                 }
             }
 
@@ -284,13 +283,13 @@ namespace NorlaRen.Client
             public override unsafe void WriteLine(string value)
             {
                 // Checks the native object exists before the string is converted.
-                IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
-                IntPtr* intPtrPtr = stackalloc IntPtr[1];
-                intPtrPtr[0] = IL2CPP.ManagedStringToIl2Cpp(value);
-                IntPtr zero;
-                IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WriteLine_Public_Virtual_Void_String_0,
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                Il2CppException.RaiseExceptionIfNecessary(zero);
+                IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr* args = stackalloc IntPtr[1];
+                args[0] = IL2CPP.ManagedStringToIl2Cpp(value);
+                IntPtr exception;
+                IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WriteLine_Public_Virtual_Void_String_0,
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                Il2CppException.RaiseExceptionIfNecessary(exception);
             }
 
             public unsafe WriterDelegate writer
@@ -299,21 +298,21 @@ namespace NorlaRen.Client
                 {
                     // The instance field is read by hand: its address is the native object pointer
                     // plus the field offset, and the pointer stored there is loaded directly.
-                    IntPtr num = (IntPtr) ((long) IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this) +
+                    IntPtr field = (IntPtr) ((long) IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                            (long) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_writer));
-                    IntPtr num2 = *(IntPtr*) num;
+                    IntPtr pointer = *(IntPtr*) field;
                     // A zero field value maps to null rather than a wrapper around a zero pointer.
-                    return num2 == IntPtr.Zero ? (WriterDelegate) null : new WriterDelegate(num2);
+                    return pointer == IntPtr.Zero ? null : new WriterDelegate(pointer);
                 }
                 set
                 {
-                    IntPtr num = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
+                    IntPtr instance = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                     // The store goes through the GC write barrier because it puts a reference into
                     // an object on the managed heap. A plain pointer write would let the collector
                     // miss the new reference.
-                    IL2CPP.il2cpp_gc_wbarrier_set_field(num,
-                        (IntPtr) ((long) num + (long) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_writer)),
-                        IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+                    IL2CPP.il2cpp_gc_wbarrier_set_field(instance,
+                        (IntPtr) ((long) instance + (long) IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_writer)),
+                        IL2CPP.Il2CppObjectBaseToPtr(value));
                 }
             }
 
@@ -353,16 +352,16 @@ namespace NorlaRen.Client
                 {
                     get
                     {
-                        IntPtr num;
-                        IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, (void*) &num);
+                        IntPtr pointer;
+                        IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, &pointer);
                         // A zero static value maps to null.
-                        return num == IntPtr.Zero ? (__c) null : new __c(num);
+                        return pointer == IntPtr.Zero ? null : new __c(pointer);
                     }
                     set
                     {
                         // Assigning null stores a zero pointer.
                         IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9,
-                            (void*) IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+                            (void*) IL2CPP.Il2CppObjectBaseToPtr(value));
                     }
                 }
 
@@ -370,16 +369,16 @@ namespace NorlaRen.Client
                 {
                     get
                     {
-                        IntPtr num;
-                        IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9__3_0, (void*) &num);
+                        IntPtr pointer;
+                        IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9__3_0, &pointer);
                         // A zero static value maps to null.
-                        return num == IntPtr.Zero ? (WriterDelegate) null : new WriterDelegate(num);
+                        return pointer == IntPtr.Zero ? null : new WriterDelegate(pointer);
                     }
                     set
                     {
                         // Assigning null stores a zero pointer in the native static field.
                         IL2CPP.il2cpp_field_static_set_value(NativeFieldInfoPtr___9__3_0,
-                            (void*) IL2CPP.Il2CppObjectBaseToPtr((Il2CppObjectBase) value));
+                            (void*) IL2CPP.Il2CppObjectBaseToPtr(value));
                     }
                 }
 
@@ -391,11 +390,11 @@ namespace NorlaRen.Client
                 {
                     // A null argument array is passed because the native constructor takes no
                     // parameters.
-                    IntPtr zero;
-                    IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0,
-                        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this),
-                        (void**) null, out zero);
-                    Il2CppException.RaiseExceptionIfNecessary(zero);
+                    IntPtr exception;
+                    IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0,
+                        IL2CPP.Il2CppObjectBaseToPtrNotNull(this),
+                        null, out exception);
+                    Il2CppException.RaiseExceptionIfNecessary(exception);
                 }
 
                 [CallerCount(7514)]
@@ -404,13 +403,13 @@ namespace NorlaRen.Client
                 public unsafe void __ctor_b__3_0(string msg)
                 {
                     // Checks the native object exists before the call.
-                    IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this);
-                    IntPtr* intPtrPtr = stackalloc IntPtr[1];
-                    intPtrPtr[0] = IL2CPP.ManagedStringToIl2Cpp(msg);
-                    IntPtr zero;
-                    IntPtr num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__3_0_Internal_Void_String_0,
-                        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this), (void**) intPtrPtr, out zero);
-                    Il2CppException.RaiseExceptionIfNecessary(zero);
+                    IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                    IntPtr* args = stackalloc IntPtr[1];
+                    args[0] = IL2CPP.ManagedStringToIl2Cpp(msg);
+                    IntPtr exception;
+                    IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__3_0_Internal_Void_String_0,
+                        IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**) args, out exception);
+                    Il2CppException.RaiseExceptionIfNecessary(exception);
                 }
             }
         }
