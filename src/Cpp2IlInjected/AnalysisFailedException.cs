@@ -13,15 +13,14 @@ public class AnalysisFailedException : Il2CppSystem.Exception
 	[CallerCount(0)]
 	public unsafe AnalysisFailedException(string message) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AnalysisFailedException>.NativeClassPtr))
 	{
-		// Argument block for the native call; only the first slot is filled, with the converted
-		// message.
-		IntPtr* ptr = stackalloc IntPtr[8];
-		*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-		IntPtr intPtr;
+		// Argument block for the native call: one slot, for the converted message.
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.ManagedStringToIl2Cpp(message);
+		IntPtr exception;
 		// The native constructor receives the message as its single argument; an exception thrown
 		// natively is rethrown as managed.
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(AnalysisFailedException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(AnalysisFailedException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, out exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static AnalysisFailedException()
