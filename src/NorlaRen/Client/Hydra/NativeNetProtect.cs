@@ -49,9 +49,9 @@ namespace NorlaRen.Client.Hydra
     {
       get
       {
-        IntPtr num;
-        IL2CPP.il2cpp_field_static_get_value(NativeNetProtect.NativeFieldInfoPtr_Instance, (void*) &num);
-        return num;
+        IntPtr pointer;
+        IL2CPP.il2cpp_field_static_get_value(NativeNetProtect.NativeFieldInfoPtr_Instance, &pointer);
+        return pointer;
       }
     }
   }
